@@ -111,6 +111,14 @@ namespace ClerkWork.ClerkServiceReference {
             }
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ConnectionStatus", Namespace="http://schemas.datacontract.org/2004/07/ClerkUpdateService")]
+    public enum ConnectionStatus : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Ok = 0,
+    }
 }
 
 
@@ -300,5 +308,13 @@ namespace ClerkWork.ClerkServiceReference {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IClerkServiceAudioRec/LoadNAudioXml", ReplyAction="http://tempuri.org/IClerkServiceAudioRec/LoadNAudioXmlResponse")]
         byte[] LoadNAudioXml();
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ClerkServiceReference.IStatusOfEndpoint")]
+    public interface IStatusOfEndpoint {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IStatusOfEndpoint/CheckConnection", ReplyAction="http://tempuri.org/IStatusOfEndpoint/CheckConnectionResponse")]
+        ClerkWork.ClerkServiceReference.ConnectionStatus CheckConnection();
     }
 }
