@@ -33,7 +33,7 @@ namespace ClerkWork
         int _updatePort;
         public int UpdatePort
         {
-            get { return _updatePort; }
+            get { int.TryParse(txtUpdatePort.Text, out _updatePort); return _updatePort; }
             set 
             { 
                 _updatePort = value;
@@ -80,7 +80,7 @@ namespace ClerkWork
         int _proxyPort;
         public int ProxyPort
         {
-            get { return _proxyPort; }
+            get { int.TryParse(txtProxyPort.Text, out _proxyPort); return _proxyPort; }
             set
             {
                 _proxyPort = value;
@@ -199,7 +199,9 @@ namespace ClerkWork
         private void PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
             int value;
-            if (!int.TryParse(e.Text, out value))
+            TextBox box = (TextBox)sender;
+            string text = box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.Text);
+            if (!int.TryParse(e.Text, out value) || !int.TryParse(text, out value))
             {
                 e.Handled = true;
                 return;
@@ -210,6 +212,11 @@ namespace ClerkWork
         private void TextChanged(object sender, TextChangedEventArgs e)
         {
             Error = string.Empty;
+        }
+
+        private void Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = true;
         }
   }
 }
