@@ -107,8 +107,8 @@ namespace ClerkWork
             set
             {
                 _httpSelected = value;
-                _netTcpSelected = !value;
-                _httpsSelected = !value;
+                _netTcpSelected = _netTcpSelected && !value;
+                _httpsSelected = _httpsSelected && !value;
                 ProxySettingsVisibility = _netTcpSelected ? Visibility.Collapsed : Visibility.Visible;
                 OnPropertyChanged("HttpSelected");
                 OnPropertyChanged("HttpsSelected");
@@ -123,8 +123,8 @@ namespace ClerkWork
             set
             {
                 _httpsSelected = value;
-                _netTcpSelected = !value;
-                _httpSelected = !value;
+                _netTcpSelected = _netTcpSelected && !value;
+                _httpSelected = _httpSelected && !value;
                 ProxySettingsVisibility = _netTcpSelected ? Visibility.Collapsed : Visibility.Visible;
                 OnPropertyChanged("HttpSelected");
                 OnPropertyChanged("HttpsSelected");
@@ -139,8 +139,8 @@ namespace ClerkWork
             set
             {
                 _netTcpSelected = value;
-                _httpsSelected = !value;
-                _httpSelected = !value;
+                _httpsSelected = _httpsSelected && !value;
+                _httpSelected = _httpSelected && !value;
                 ProxySettingsVisibility = _netTcpSelected ? Visibility.Collapsed : Visibility.Visible;
                 OnPropertyChanged("HttpSelected");
                 OnPropertyChanged("HttpsSelected");
